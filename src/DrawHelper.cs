@@ -1,0 +1,80 @@
+using UnityEngine;
+
+public class DrawHelper
+{
+	public static void DrawBoolSplitScreen(bool splitScreen, Vector2 position, Texture texture)
+	{
+		DrawHelper.DrawBoolSplitScreen(splitScreen, position, new Vector2((float)texture.width, (float)texture.height), texture);
+	}
+
+	/// <summary>
+	/// position is clamped to -1..1 and read as an offset from the screen centre, in half-screen
+	/// units.
+	/// </summary>
+	public static void DrawBoolSplitScreen(bool splitScreen, Vector2 position, Vector2 dimension, Texture texture)
+	{
+		if (position.x > 1f)
+		{
+			position.x = 1f;
+		}
+		if (position.x < -1f)
+		{
+			position.x = -1f;
+		}
+		if (position.y > 1f)
+		{
+			position.y = 1f;
+		}
+		if (position.y < -1f)
+		{
+			position.y = -1f;
+		}
+		float num = (float)(Screen.width / 2) * position.x;
+		float num2 = (float)(Screen.height / 2) * position.y;
+		// Split screen draws the texture twice, centred in the left and right halves of the
+		// screen.
+		if (splitScreen)
+		{
+			GUI.DrawTexture(new Rect(((float)Screen.width - 2f * dimension.x + 2f * num) / 4f, ((float)Screen.height - dimension.y + 2f * num2) / 2f, dimension.x, dimension.y), texture);
+			GUI.DrawTexture(new Rect(((float)(3 * Screen.width) - 2f * dimension.x + 2f * num) / 4f, ((float)Screen.height - dimension.y + 2f * num2) / 2f, dimension.x, dimension.y), texture);
+		}
+		else
+		{
+			GUI.DrawTexture(new Rect(((float)Screen.width - dimension.x + num) / 2f, ((float)Screen.height - dimension.y + num2) / 2f, dimension.x, dimension.y), texture);
+		}
+	}
+
+	/// <summary>
+	/// sourceRect is given in texture-relative units 0..1; the texture is scaled so only that part
+	/// fills position, and the group clips the rest.
+	/// </summary>
+	public static void DrawWithSourceRectangle(Rect position, Rect sourceRect, Texture texture)
+	{
+		GUI.BeginGroup(new Rect(position.x, position.y, position.width, position.height));
+		// E.g. a 100-px target with a source width of 0.5 on a 256-px texture gives a scale of
+		// 100/256/0.5, so half the texture spans 100 px.
+		float num = position.width / (float)texture.width / sourceRect.width;
+		float num2 = position.height / (float)texture.height / sourceRect.height;
+		GUI.DrawTexture(new Rect(-((float)texture.width * sourceRect.x) * num, -((float)texture.height * sourceRect.y) * num2, (float)texture.width * num, (float)texture.height * num2), texture);
+		GUI.EndGroup();
+	}
+
+	/// <summary>
+	/// position is an offset from the screen centre, or in split mode from the centre of each half.
+	/// </summary>
+	public static void DrawSplitWithSource(bool split, Rect position, Rect sourceRect, Texture texture)
+	{
+		if (split)
+		{
+			Rect position2 = new Rect((float)(Screen.width / 4) + position.x, (float)(Screen.height / 2) + position.y, position.width, position.height);
+			Rect position3 = new Rect((float)(3 * Screen.width / 4) + position.x, (float)(Screen.height / 2) + position.y, position.width, position.height);
+			DrawHelper.DrawWithSourceRectangle(position2, sourceRect, texture);
+			DrawHelper.DrawWithSourceRectangle(position3, sourceRect, texture);
+		}
+		else
+		{
+			Rect position4 = new Rect((float)(Screen.width / 2) + position.x, (float)(Screen.height / 2) + position.y, position.width, position.height);
+			DrawHelper.DrawWithSourceRectangle(position4, sourceRect, texture);
+		}
+	}
+}

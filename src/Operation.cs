@@ -1,0 +1,7 @@
+using UnityEngine;
+/// <summary>
+/// Has no members; it serves only as a type.
+/// </summary>
+public class Operation
+{
+}
