@@ -69,6 +69,7 @@ public class World : MonoBehaviour
 		// Created once and kept across scenes, so data stored in it carries from one screen to the
 		// next.
 		intentBetweenScreens = new IntentBetweenScreens();
+		if (AdVersion) adManager = new AdManager();
 		
 		isInitialized = true;
 	}//Initialize
