@@ -55,7 +55,7 @@ public class LAIntent : LookAbleGameObject {
 		} else if(intent == LAIntentEnum.Option_BackToMainMenu) {
 			// Saves before leaving so changed options survive a restart.
 			SaveHandler.SaveOptionsData();
-			Application.LoadLevel("MainMenu");
+			Application.LoadLevel("Mainmenu");
 		} else if(intent == LAIntentEnum.Option_ToogleNonVRControllerKind) {
 			World.optionsData.NonVRControllKind = World.optionsData.NonVRControllKind +1;
 			if(!World.optionsData.UseVR){

@@ -31,10 +31,10 @@ public class StageBorder : BaseRandomTile {
 
         Text.text = "Stage " + borderID;
 
-        // The first border of each group of StagesPerDifficulty stages raises the difficulty by
-        // one, but never past very hard. With 3 stages per difficulty, borders 1, 4, 7 and so on
-        // raise it.
-        if (((StageBorderID - 1) % Generator.StagesPerDifficulty == 0) && (TestGame.difficulty != Difficulty.veryHard))
+        // In the changing mode, the first border of each group of StagesPerDifficulty stages
+        // raises the difficulty by one, but never past very hard. With 3 stages per difficulty,
+        // borders 1, 4, 7 and so on raise it.
+        if (TestGame.gameMode == GameMode.Change && ((StageBorderID - 1) % Generator.StagesPerDifficulty == 0) && (TestGame.difficulty != Difficulty.veryHard))
         {
             setDifficultyTo = (int)World.optionsData.Schwierigkeitsgrad + 1;
         }
