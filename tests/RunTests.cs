@@ -37,45 +37,36 @@ namespace Tests
 			GameInput.Update();
 		}
 
-		private static GameObject Part(string name, Transform parent, Vector3 position, Vector3 scale)
-		{
-			GameObject go = new GameObject(name);
-			go.transform.parent = parent;
-			go.transform.localPosition = position;
-			go.transform.localScale = scale;
-			return go;
-		}
-
 		private static T Tile<T>(string name) where T : BaseRandomTile, new()
 		{
 			T tile = new GameObject(name).AddComponent<T>();
-			tile.StartPoint = Part("Start", tile.transform, Vector3.zero, new Vector3(6, 1, 0.5f)).transform;
+			tile.StartPoint = Scenes.Part("Start", tile.transform, Vector3.zero, new Vector3(6, 1, 0.5f)).transform;
 			tile.StartPoint.gameObject.AddComponent<BoxCollider>().isTrigger = true;
 			tile.StartPoint.tag = "RandomWorldTileStartPoint";
-			GameObject floor = Part("Floor", tile.transform, new Vector3(0, -0.5f, 5), new Vector3(6, 1, 10));
+			GameObject floor = Scenes.Part("Floor", tile.transform, new Vector3(0, -0.5f, 5), new Vector3(6, 1, 10));
 			floor.AddComponent<BoxCollider>();
 			tile.WorldRenderers = new Renderer[] { floor.AddComponent<MeshRenderer>() };
-			tile.EndPoint = Part("End", tile.transform, new Vector3(0, 0, 10), Vector3.one).transform;
-			tile.CoinTransforms = new[] { Part("CoinPlace", tile.transform, new Vector3(0, 1, 5), Vector3.one).transform };
+			tile.EndPoint = Scenes.Part("End", tile.transform, new Vector3(0, 0, 10), Vector3.one).transform;
+			tile.CoinTransforms = new[] { Scenes.Part("CoinPlace", tile.transform, new Vector3(0, 1, 5), Vector3.one).transform };
 			return tile;
 		}
 
 		private static SimpleSpike Spike()
 		{
 			SimpleSpike tile = Tile<SimpleSpike>("Spike");
-			GameObject spikes = Part("Spikes", tile.transform, new Vector3(0, 0.25f, 5), new Vector3(6, 0.5f, 0.5f));
+			GameObject spikes = Scenes.Part("Spikes", tile.transform, new Vector3(0, 0.25f, 5), new Vector3(6, 0.5f, 0.5f));
 			spikes.AddComponent<BoxCollider>().isTrigger = true;
 			spikes.AddComponent<SpikeRenderer>();
 			tile.Spikes = spikes.transform;
-			tile.Text = Part("Text", tile.transform, new Vector3(0, 2, 5), Vector3.one).AddComponent<TextMesh>();
+			tile.Text = Scenes.Part("Text", tile.transform, new Vector3(0, 2, 5), Vector3.one).AddComponent<TextMesh>();
 			tile.Text.gameObject.AddComponent<MeshRenderer>();
 			return tile;
 		}
 
 		private static Transform Player(bool floor)
 		{
-			if (floor) Part("Floor", null, new Vector3(0, -0.5f, 50), new Vector3(6, 1, 100)).AddComponent<BoxCollider>();
-			GameObject player = Part("Player", null, new Vector3(0, 1, 0), new Vector3(1, 2, 1));
+			if (floor) Scenes.Part("Floor", null, new Vector3(0, -0.5f, 50), new Vector3(6, 1, 100)).AddComponent<BoxCollider>();
+			GameObject player = Scenes.Part("Player", null, new Vector3(0, 1, 0), new Vector3(1, 2, 1));
 			player.AddComponent<CharacterController>();
 			player.AddComponent<CharacterMotor>();
 			player.AddComponent<JnRPlayerProperties>();
