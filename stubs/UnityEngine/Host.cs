@@ -70,9 +70,7 @@ namespace UnityEngine
         /// <summary>Destroys everything and forgets the scenes (for tests).</summary>
         public static void Reset()
         {
-            building = true;
             foreach (GameObject go in objects.ToList()) MarkDestroyed(go);
-            building = false;
             objects.Clear();
             destroys.Clear();
             invokes.Clear();
