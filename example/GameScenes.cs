@@ -232,10 +232,10 @@ public static partial class Scenes
         list.GamemodeText = Text("GamemodeText", list.transform, new Vector3(0, 1.2f, 5), "");
         list.BaseScore = Text("BaseScore", list.transform, new Vector3(-0.8f, -0.5f, 5), "");
         list.BaseStage = Text("BaseStage", list.transform, new Vector3(0.8f, -0.5f, 5), "");
-        Text("DiffDownLabel", MenuItem("DiffDown", LAIntentEnum.HighScore2_DiffDown, -3, 2.4f).transform, new Vector3(0, 0, -0.6f), "<");
-        Text("DiffUpLabel", MenuItem("DiffUp", LAIntentEnum.HighScore2_DiffUp, 3, 2.4f).transform, new Vector3(0, 0, -0.6f), ">");
-        Text("ModeDownLabel", MenuItem("ModeDown", LAIntentEnum.HighScore2_ModeDown, -3, 1.2f).transform, new Vector3(0, 0, -0.6f), "<");
-        Text("ModeUpLabel", MenuItem("ModeUp", LAIntentEnum.HighScore2_ModeUp, 3, 1.2f).transform, new Vector3(0, 0, -0.6f), ">");
+        MenuItem("DiffDown", LAIntentEnum.HighScore2_DiffDown, -3, 2.4f, "<");
+        MenuItem("DiffUp", LAIntentEnum.HighScore2_DiffUp, 3, 2.4f, ">");
+        MenuItem("ModeDown", LAIntentEnum.HighScore2_ModeDown, -3, 1.2f, "<");
+        MenuItem("ModeUp", LAIntentEnum.HighScore2_ModeUp, 3, 1.2f, ">");
         MenuItem("StartAgain", LAIntentEnum.Hauptmenu_StartGame, 3, -1.2f, TextManipulatorEnum.Highscore_StartAgain);
 
         // The grid of achievements on the right, its columns along z.

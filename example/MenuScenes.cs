@@ -66,8 +66,8 @@ public static partial class Scenes
         MenuItem("HighScores", LAIntentEnum.Hauptmenu_HighScore, -3, 0, TextManipulatorEnum.MainMenu_HighScore);
         MenuItem("Calibrate", LAIntentEnum.Hauptmenu_Calibrate, 3, 0, TextManipulatorEnum.MainMenu_Calibrate);
         MenuItem("EndGame", LAIntentEnum.Hauptmenu_EndGame, -1.5f, -1.2f, TextManipulatorEnum.MainMenu_EndGame);
-        Text("VRLabel", MenuItem("VR", LAIntentEnum.SetUseVRToTrue, -1.5f, -2.4f).transform, new Vector3(0, 0, -0.6f), "V R");
-        Text("NoVRLabel", MenuItem("NoVR", LAIntentEnum.SetUseVRToFalse, 1.5f, -2.4f).transform, new Vector3(0, 0, -0.6f), "N O   V R");
+        MenuItem("VR", LAIntentEnum.SetUseVRToTrue, -1.5f, -2.4f, "V R");
+        MenuItem("NoVR", LAIntentEnum.SetUseVRToFalse, 1.5f, -2.4f, "N O   V R");
 
         LAQuestionmark help = Box("Help", null, new Vector3(1.5f, -1.2f, 5), new Vector3(0.6f, 0.6f, 0.2f)).AddComponent<LAQuestionmark>();
         help.LookAble.ResetAfterClicked = false; // the hint stays up until the look leaves
@@ -110,10 +110,10 @@ public static partial class Scenes
         list.DifficultyText = Text("DifficultyText", list.transform, new Vector3(0, 2.4f, 5), "");
         list.GamemodeText = Text("GamemodeText", list.transform, new Vector3(0, 1.2f, 5), "");
         list.BaseScore = Text("BaseScore", list.transform, new Vector3(0, -0.5f, 5), "");
-        Text("DiffDownLabel", MenuItem("DiffDown", LAIntentEnum.HighScore_DiffDown, -3, 2.4f).transform, new Vector3(0, 0, -0.6f), "<");
-        Text("DiffUpLabel", MenuItem("DiffUp", LAIntentEnum.HighScore_DiffUp, 3, 2.4f).transform, new Vector3(0, 0, -0.6f), ">");
-        Text("ModeDownLabel", MenuItem("ModeDown", LAIntentEnum.HighScore_ModeDown, -3, 1.2f).transform, new Vector3(0, 0, -0.6f), "<");
-        Text("ModeUpLabel", MenuItem("ModeUp", LAIntentEnum.HighScore_ModeUp, 3, 1.2f).transform, new Vector3(0, 0, -0.6f), ">");
+        MenuItem("DiffDown", LAIntentEnum.HighScore_DiffDown, -3, 2.4f, "<");
+        MenuItem("DiffUp", LAIntentEnum.HighScore_DiffUp, 3, 2.4f, ">");
+        MenuItem("ModeDown", LAIntentEnum.HighScore_ModeDown, -3, 1.2f, "<");
+        MenuItem("ModeUp", LAIntentEnum.HighScore_ModeUp, 3, 1.2f, ">");
     }
 
     /// <summary>A menu item on the wall five units ahead.</summary>
@@ -128,6 +128,12 @@ public static partial class Scenes
     static void MenuItem(string name, LAIntentEnum intent, float x, float y, TextManipulatorEnum label)
     {
         MenuLabel(MenuItem(name, intent, x, y).transform, label);
+    }
+
+    /// <summary>A menu item with a fixed label just in front of it.</summary>
+    static void MenuItem(string name, LAIntentEnum intent, float x, float y, string label)
+    {
+        Text(name + "Label", MenuItem(name, intent, x, y).transform, new Vector3(0, 0, -0.6f), label);
     }
 
     static void MenuLabel(Transform item, TextManipulatorEnum label)
