@@ -17,7 +17,15 @@ public static class Program
     public static void Main(string[] args)
     {
         Scenes.Register();
-        Host.Load(args.Length > 0 ? args[0] : "SplashScreen");
+        int first = 0;
+        for (; first < args.Length && args[first].StartsWith("--"); first++)
+        {
+            if (args[first] == "--offline") GoogleMobileAds.Android.AdService.NoConnection = true;
+            else if (args[first] == "--no-answer") GoogleMobileAds.Android.AdService.NoAnswer = true;
+            else if (args[first] == "--german") Application.systemLanguage = SystemLanguage.German;
+            else Console.WriteLine("unknown option " + args[first]);
+        }
+        Host.Load(first < args.Length ? args[first] : "SplashScreen");
         Console.WriteLine("scene " + Application.loadedLevelName);
         string line;
         while (!Host.Quit && (line = Console.ReadLine()) != null)

@@ -315,7 +315,7 @@ namespace UnityEngine
         public static RuntimePlatform platform = RuntimePlatform.Android;
         public static bool isEditor = false;
         public static SystemLanguage systemLanguage = SystemLanguage.English;
-        private static string dataPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "UnityEngineStandIn");
+        private static string dataPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "UnityEngineStandIn");
 
         /// <summary>A folder that exists, as Unity's does; the host may point it elsewhere.</summary>
         public static string persistentDataPath
