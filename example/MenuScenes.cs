@@ -102,6 +102,15 @@ public static partial class Scenes
         MenuSlider("IPD", MenuSliderIntentEnum.IDP, 3, 0, TextManipulatorEnum.Option_IPD);
     }
 
+    /// <summary>The calibration's text ahead; the calibration loads the main menu once the phone lies still.</summary>
+    static void Calibrate()
+    {
+        World();
+        CameraRig(null, Vector3.zero);
+        Text("CalibrationText", null, new Vector3(0, 0, 5), "").gameObject.AddComponent<TextManipulator>().enu = TextManipulatorEnum.Calibrate_Text;
+        new GameObject("Calibration").AddComponent<Calibration>();
+    }
+
     static void GameOver()
     {
         World();

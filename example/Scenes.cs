@@ -16,7 +16,7 @@ public static partial class Scenes
         Host.AddScene("Mainmenu", Mainmenu);
         Host.AddScene("OptionScene", OptionScene);
         Host.AddScene("GameOver", GameOver);
-        Host.AddScene("Calibrate", World);
+        Host.AddScene("Calibrate", Calibrate);
         Host.AddScene("DemoEndScene", World);
         Host.AddScene("GameScene", GameScene);
         Host.AddScene("GameOver2", GameOver2);

@@ -69,7 +69,8 @@ public enum TextManipulatorEnum
 	Option_IPD,
 	Highscore_StartAgain,
 	MainMenu_Calibrate,
-	Option_Appstart
+	Option_Appstart,
+	Calibrate_Text
 }
 
 public enum StartUpTextEnum

@@ -157,6 +157,12 @@ public class TextManipulator :MonoBehaviour
             isRendering = true;
             state = ("A P P S T A R T : " + Val_String.getOptionAppStart()[World.optionsData.AppStart]);
         }
+        else if (enu == TextManipulatorEnum.Calibrate_Text)
+        {
+            //text of the calibration scene
+            isRendering = true;
+            state = (Val_String.getCalibrationscene());
+        }
 
 
         // A kind that matches no branch still reaches here with an empty state, so the label is

@@ -64,12 +64,27 @@ namespace Tests
 		[Theory]
 		[InlineData("StartGame", "GameScene")]
 		[InlineData("Options", "OptionScene")]
-		[InlineData("Calibrate", "Calibrate")]
 		public void ALookAtAMainMenuItemLoadsItsScene(string item, string scene)
 		{
 			Scene.Start("Mainmenu");
 			Choose(item);
 			Assert.Equal(scene, Application.loadedLevelName);
+		}
+
+		[Fact]
+		public void TheCalibrationShowsItsTextAndLoadsTheMainMenuOnceThePhoneLayStillFor3Seconds()
+		{
+			Scene.Start("Mainmenu");
+			Choose("Calibrate");
+			Assert.Equal("Calibrate", Application.loadedLevelName);
+			Host.Run(2);
+			Assert.Equal(Val_String.getCalibrationscene(), Text("CalibrationText"));
+
+			Host.Gyro = Quaternion.Euler(0, 10, 0);
+			Host.Run(2);
+			Assert.Equal("Calibrate", Application.loadedLevelName);
+			Host.Run(1.1f);
+			Assert.Equal("Mainmenu", Application.loadedLevelName);
 		}
 
 		[Fact]
