@@ -178,10 +178,11 @@ public static partial class Scenes
         tile.StartTile = start.transform;
         tile.transporter = Part("Transporter", tile.transform, new Vector3(0, 1.5f, 1.5f), Vector3.one).AddComponent<Transporter>();
         tile.WorldRenderers = new[] { start, Floor(tile.transporter.transform, -1.5f, -1.5f, 1.5f, 3) };
-        GameObject railing = Part("Gelaender", tile.transporter.transform, new Vector3(0, -1, 0), new Vector3(3.2f, 1, 3.2f));
-        railing.AddComponent<MeshRenderer>();
-        railing.AddComponent<Alpha>().SetWorldMaterial = true;
-        tile.Gelaender = railing.transform;
+        // The railing holds the runner on the platform: left, right and front, 1 high, open at the back.
+        tile.Gelaender = Point("Gelaender", tile.transporter.transform, new Vector3(0, -1, 0));
+        Box("Left", tile.Gelaender, new Vector3(-1.45f, 0, 0), new Vector3(0.1f, 1, 3)).AddComponent<Alpha>().SetWorldMaterial = true;
+        Box("Right", tile.Gelaender, new Vector3(1.45f, 0, 0), new Vector3(0.1f, 1, 3)).AddComponent<Alpha>().SetWorldMaterial = true;
+        Box("Front", tile.Gelaender, new Vector3(0, 0, 1.45f), new Vector3(3, 1, 0.1f)).AddComponent<Alpha>().SetWorldMaterial = true;
         tile.ConnectPoint = Point("ConnectPoint", tile.transform, new Vector3(0, 1.5f, 3));
         tile.EndPoint = Point("EndPoint", tile.transform, new Vector3(0, 1.5f, 3));
         tile.CoinTransforms = new[] { Point("CoinPlace", tile.transform, new Vector3(0, 1, 1.5f)) };

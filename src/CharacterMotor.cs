@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Runs the player forward along +z, steers sideways, jumps from the ground and falls.
+/// Runs the player forward along +z, steers sideways, jumps from the ground and falls. A floor
+/// that moves (the transporter) carries the player standing on it.
 /// </summary>
 [RequireComponent(typeof(CharacterController))]
 public class CharacterMotor : MonoBehaviour
@@ -22,6 +23,11 @@ public class CharacterMotor : MonoBehaviour
     private float forwardSpeed;
     private float verticalSpeed;
     private bool movementEnabled = true;
+    /// <summary>
+    /// The floor the player landed on in the last step, and where that floor was then.
+    /// </summary>
+    private Transform floor;
+    private Vector3 floorPosition;
 
     void Start()
     {
@@ -35,6 +41,12 @@ public class CharacterMotor : MonoBehaviour
         {
             return;
         }
+
+        if (floor != null)
+        {
+            transform.position += floor.position - floorPosition;
+        }
+        floor = null;
 
         if (controller.isGrounded)
         {
@@ -55,12 +67,22 @@ public class CharacterMotor : MonoBehaviour
     }
 
     /// <summary>
+    /// Sent by the CharacterController for the box it lands on.
+    /// </summary>
+    void OnControllerColliderHit(ControllerColliderHit hit)
+    {
+        floor = hit.collider.transform;
+        floorPosition = floor.position;
+    }
+
+    /// <summary>
     /// Stops the player where it is (no falling either) or lets it run again from rest.
     /// </summary>
     public void EnableMovement(bool enable)
     {
         movementEnabled = enable;
         verticalSpeed = 0;
+        floor = null;
     }
 
     /// <summary>

@@ -88,6 +88,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ARunnerRidesTheTransporterToAnEndPointOutOfJumpReachAndJumpsOnOntoTheNextTile()
+		{
+			TestGame game = Game(false);
+			Random.InitState(4);
+			RandomGenerator generator = Object.FindObjectOfType<RandomGenerator>();
+			generator.Prefabs = new[] { generator.Prefabs[3] };
+			Host.Run(0.2f);
+			TransporterTile tile = Object.FindObjectOfType<TransporterTile>();
+			// 4.5 up and 4.9 to the right: out of a jump's reach, and the floor takes the runner along.
+			Vector3 ride = tile.EndPoint.position - tile.StartPoint.position;
+			Assert.True(ride.y > 4 && ride.x > 4);
+
+			// On at 2.5 s, then 8 s of ride, the railing in front of the runner.
+			Host.Run(11);
+			Vector3 offset = TestGame.Player.position - tile.EndPoint.position;
+			Assert.InRange(offset.x, -1, 1);
+			Assert.InRange(offset.z, -1, 1);
+			Assert.Equal(-0.5f, offset.y, 2);
+			Scene.Tap(1650, 810);
+			Host.Run(1);
+			Assert.True(TestGame.Player.position.z > tile.EndPoint.position.z + 3);
+			Assert.True(TestGame.Player.GetComponent<CharacterController>().isGrounded);
+			Assert.Equal(3, game.Lives);
+		}
+
+		[Fact]
 		public void CrossingTheStageBorderRaisesTheStageFor100Points()
 		{
 			TestGame game = Game(false);

@@ -212,6 +212,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheRunnerStepsOntoAStepLowerThanStepOffsetAndAWallStopsIt()
+		{
+			Transform player = Player(true);
+			Scenes.Box("Step", null, new Vector3(0, 0.1f, 53), new Vector3(6, 0.2f, 100));
+			Scenes.Box("Wall", null, new Vector3(0, 0.7f, 8), new Vector3(6, 1, 0.5f));
+			Host.Run(3);
+
+			Assert.Equal(1.2f, player.position.y, 3);
+			Assert.Equal(7.25f, player.position.z, 3);
+		}
+
+		[Fact]
 		public void CrouchingShrinksSlowsAndDividesThePointsByFive()
 		{
 			Transform player = Player(true);

@@ -155,8 +155,20 @@ namespace UnityEngine
     public class CharacterController : Collider
     {
         public bool isGrounded;
+        public float stepOffset = 0.3f;
 
-        public void Move(Vector3 motion) { isGrounded = Physics.MoveBox(this, motion); }
+        /// <summary>Moves; sends OnControllerColliderHit for the box it lands on.</summary>
+        public void Move(Vector3 motion)
+        {
+            Collider ground;
+            isGrounded = Physics.MoveBox(this, motion, stepOffset, out ground);
+            if (isGrounded) Host.Send(gameObject, "OnControllerColliderHit", new ControllerColliderHit { collider = ground });
+        }
+    }
+
+    public class ControllerColliderHit
+    {
+        public Collider collider;
     }
 
     public class Rigidbody : Component
@@ -213,22 +225,54 @@ namespace UnityEngine
             return hitInfo.collider != null;
         }
 
-        /// <summary>Moves a box; moving down it stops on the top of a solid box. True when it landed.</summary>
-        internal static bool MoveBox(Collider self, Vector3 motion)
+        /// <summary>
+        /// Moves a box; moving down it stops on the top of a solid box (ground) and true is returned.
+        /// A character controller (stepOffset 0 or more) is stopped sideways by a solid box whose top
+        /// stands more than stepOffset above its feet, and steps onto a lower one.
+        /// </summary>
+        internal static bool MoveBox(Collider self, Vector3 motion, float stepOffset, out Collider ground)
         {
+            ground = null;
             self.Bounds();
             float oldBottom = self.min.y;
-            self.transform.position += motion;
-            if (motion.y > 0) return false;
-            bool grounded = false;
-            foreach (Collider c in Colliders())
+            List<Collider> solid = Colliders().Where(c => !c.isTrigger && !IsInside(c.transform, self.transform)).ToList();
+            if (stepOffset < 0) self.transform.position += motion;
+            else
             {
-                if (c.isTrigger || IsInside(c.transform, self.transform) || !self.Overlaps(c) || oldBottom < c.max.y - 0.05f) continue;
+                List<Collider> walls = solid.Where(c => c.max.y > oldBottom + stepOffset).ToList();
+                MoveSideways(self, Vector3.right, motion.x, walls);
+                MoveSideways(self, Vector3.forward, motion.z, walls);
+                self.transform.position += new Vector3(0, motion.y, 0);
+            }
+            if (motion.y > 0) return false;
+            self.Bounds();
+            foreach (Collider c in solid)
+            {
+                if (!self.Overlaps(c) || oldBottom < c.max.y - Mathf.Max(stepOffset, 0.05f)) continue;
                 self.transform.position += new Vector3(0, c.max.y - self.min.y, 0);
                 self.Bounds();
-                grounded = true;
+                ground = c;
             }
-            return grounded;
+            return ground != null;
+        }
+
+        /// <summary>
+        /// Moves along one axis and backs out of each wall that it moved into, to the wall's face; a
+        /// wall it went deeper into than this move stood around it before and does not stop it.
+        /// </summary>
+        private static void MoveSideways(Collider self, Vector3 axis, float distance, List<Collider> walls)
+        {
+            if (distance == 0) return;
+            self.transform.position += axis * distance;
+            self.Bounds();
+            foreach (Collider c in walls)
+            {
+                if (!self.Overlaps(c)) continue;
+                float depth = distance > 0 ? Vector3.Dot(self.max - c.min, axis) : Vector3.Dot(self.min - c.max, axis);
+                if (Mathf.Abs(depth) > Mathf.Abs(distance) + 0.01f) continue;
+                self.transform.position -= axis * depth;
+                self.Bounds();
+            }
         }
 
         private static bool IsInside(Transform t, Transform root)
@@ -248,7 +292,7 @@ namespace UnityEngine
                 if (body.useGravity) body.velocity += gravity * Time.fixedDeltaTime;
                 Collider box = body.collider;
                 if (box == null) body.transform.position += body.velocity * Time.fixedDeltaTime;
-                else if (MoveBox(box, body.velocity * Time.fixedDeltaTime)) body.velocity = new Vector3(body.velocity.x, 0, body.velocity.z);
+                else if (MoveBox(box, body.velocity * Time.fixedDeltaTime, -1, out _)) body.velocity = new Vector3(body.velocity.x, 0, body.velocity.z);
             }
             List<Collider> all = Colliders();
             HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
