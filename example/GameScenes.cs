@@ -169,12 +169,16 @@ public static partial class Scenes
         return Prefab(tile);
     }
 
-    /// <summary>The root lies on the floor, a trigger that starts the transporter; the ride ends on the EndPoint.</summary>
+    /// <summary>
+    /// The root lies on the floor, a trigger that starts the transporter; the ride ends on the EndPoint.
+    /// The tile's own floor is a strip before the platform, not under it, so that the runner stands on
+    /// the platform when it goes down; a runner put back on the tile's start lands on the strip.
+    /// </summary>
     static TransporterTile TransporterTile()
     {
         TransporterTile tile = Tile<TransporterTile>("TransporterTile", new Vector3(0, 1.5f, 0), 25);
         tile.gameObject.AddComponent<BoxCollider>().isTrigger = true;
-        Renderer start = Floor(tile.transform, 0, 0, 3, 6);
+        Renderer start = Floor(tile.transform, 0, -1, 0, 6);
         tile.StartTile = start.transform;
         tile.transporter = Part("Transporter", tile.transform, new Vector3(0, 1.5f, 1.5f), Vector3.one).AddComponent<Transporter>();
         tile.WorldRenderers = new[] { start, Floor(tile.transporter.transform, -1.5f, -1.5f, 1.5f, 3) };

@@ -6,7 +6,8 @@
 //   touch X Y      one finger down at screen pixels X, Y (from the top left, like the drawn rects)
 //   release        lifts the finger
 //   look NAME      turns the head (the gyro) to face the object NAME
-//   show           prints the scene's name, every active text and the textures drawn last frame
+//   show           prints the scene's name, where the camera stands, every active text and the
+//                  textures drawn last frame
 // It prints each Debug.Log line and each scene load, and ends at the end of input or on Quit.
 using System;
 using System.Globalization;
@@ -61,6 +62,7 @@ public static class Program
         else if (words[0] == "show")
         {
             Console.WriteLine("scene " + Application.loadedLevelName);
+            if (World.cameraController != null) Console.WriteLine("camera " + World.cameraController.transform.position);
             foreach (TextMesh text in UnityEngine.Object.FindObjectsOfType<TextMesh>())
                 if (text.text.Length > 0) Console.WriteLine("text " + text.name + ": " + text.text.Replace("\n", " | "));
             foreach (string draw in Host.Draws) Console.WriteLine("draw " + draw);

@@ -91,12 +91,10 @@ namespace Tests
 		public void ARunnerRidesTheTransporterToAnEndPointOutOfJumpReachAndJumpsOnOntoTheNextTile()
 		{
 			TestGame game = Game(false);
-			Random.InitState(4);
-			RandomGenerator generator = Object.FindObjectOfType<RandomGenerator>();
-			generator.Prefabs = new[] { generator.Prefabs[3] };
+			Random.InitState(44);
 			Host.Run(0.2f);
-			TransporterTile tile = Object.FindObjectOfType<TransporterTile>();
-			// 4.5 up and 4.9 to the right: out of a jump's reach, and the floor takes the runner along.
+			// The second tile: 4.9 up and 4.3 to the right, out of a jump's reach; the floor takes the runner along.
+			TransporterTile tile = Assert.IsType<TransporterTile>(Tiles()[1]);
 			Vector3 ride = tile.EndPoint.position - tile.StartPoint.position;
 			Assert.True(ride.y > 4 && ride.x > 4);
 
@@ -106,10 +104,11 @@ namespace Tests
 			Assert.InRange(offset.x, -1, 1);
 			Assert.InRange(offset.z, -1, 1);
 			Assert.Equal(-0.5f, offset.y, 2);
+			// Over the front rail onto the next tile, level with the end point.
 			Scene.Tap(1650, 810);
 			Host.Run(1);
-			Assert.True(TestGame.Player.position.z > tile.EndPoint.position.z + 3);
-			Assert.True(TestGame.Player.GetComponent<CharacterController>().isGrounded);
+			Assert.True(TestGame.Player.position.z > tile.EndPoint.position.z + 2);
+			Assert.Equal(tile.EndPoint.position.y - 0.5f, TestGame.Player.position.y, 2);
 			Assert.Equal(3, game.Lives);
 		}
 

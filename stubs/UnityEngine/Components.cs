@@ -227,8 +227,9 @@ namespace UnityEngine
 
         /// <summary>
         /// Moves a box; moving down it stops on the top of a solid box (ground) and true is returned.
-        /// A character controller (stepOffset 0 or more) is stopped sideways by a solid box whose top
-        /// stands more than stepOffset above its feet, and steps onto a lower one.
+        /// A character controller (stepOffset 0 or more) is stopped sideways by an upright solid box
+        /// whose top stands more than stepOffset above its feet, and steps onto a lower one; the box
+        /// around a tilted one (a ramp) is no wall.
         /// </summary>
         internal static bool MoveBox(Collider self, Vector3 motion, float stepOffset, out Collider ground)
         {
@@ -239,7 +240,7 @@ namespace UnityEngine
             if (stepOffset < 0) self.transform.position += motion;
             else
             {
-                List<Collider> walls = solid.Where(c => c.max.y > oldBottom + stepOffset).ToList();
+                List<Collider> walls = solid.Where(c => c.max.y > oldBottom + stepOffset && (c.transform.rotation * Vector3.up).y > 0.999f).ToList();
                 MoveSideways(self, Vector3.right, motion.x, walls);
                 MoveSideways(self, Vector3.forward, motion.z, walls);
                 self.transform.position += new Vector3(0, motion.y, 0);
