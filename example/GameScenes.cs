@@ -259,7 +259,6 @@ public static partial class Scenes
         ThisGame game = new GameObject("ThisGame").AddComponent<ThisGame>();
         LABasePlate plate = Box("BasePlate", null, Vector3.zero, new Vector3(0.9f, 0.1f, 0.9f)).AddComponent<LABasePlate>();
         plate.LookAble.lookClickReaktionen = LookClickReaktionen.HeritageUpdate; // on from the click until the look leaves
-        plate.LookAble.ResetAfterClicked = false;
         plate.LookAble.NeededLookTime = 0.1f;
         plate.Da = Part("Da", plate.transform, Vector3.zero, Vector3.one);
         plate.Da.AddComponent<MeshRenderer>();

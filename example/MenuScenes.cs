@@ -154,7 +154,6 @@ public static partial class Scenes
     static void MenuSlider(string name, MenuSliderIntentEnum intent, float x, float y, TextManipulatorEnum label)
     {
         LAMenuSlider slider = Box(name, null, new Vector3(x, y, 5), new Vector3(2.4f, 0.3f, 0.2f)).AddComponent<LAMenuSlider>();
-        slider.LookAble.ResetAfterClicked = false; // the handle follows the look after the click
         slider.axis = LAMenuSliderAxisEnum.MinX;
         slider.Gesamtlenght = 2.4f;
         slider.Regler = Part("Regler", slider.transform, Vector3.zero, new Vector3(0.05f, 2, 2)).transform;

@@ -16,7 +16,7 @@ public class AdmobPluginSceneNew : MonoBehaviour
     public Texture2D StillLoadAd_en;
     public Texture2D StillLoadAd_de;
 
-    private float SlowTimeBorder = 10.0f;
+    private float SlowTimeBorder = 5.0f;
     private float UnidentifiedExceptionTime = 10.0f;
     private bool showAd;
     private bool clickedOption;

@@ -190,6 +190,6 @@ public class Ball : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		UnityEngine.Object.Instantiate(this.DieParticles);
+		UnityEngine.Object.Instantiate(this.DieParticles, base.transform.position, this.DieParticles.transform.rotation);
 	}
 }

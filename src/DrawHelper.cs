@@ -40,7 +40,7 @@ public class DrawHelper
 		}
 		else
 		{
-			GUI.DrawTexture(new Rect(((float)Screen.width - dimension.x + num) / 2f, ((float)Screen.height - dimension.y + num2) / 2f, dimension.x, dimension.y), texture);
+			GUI.DrawTexture(new Rect(((float)Screen.width - dimension.x + 2f * num) / 2f, ((float)Screen.height - dimension.y + 2f * num2) / 2f, dimension.x, dimension.y), texture);
 		}
 	}
 

@@ -78,7 +78,7 @@ public static class Helper
 	
 	/// <summary>
 	/// Removes the last matching element, because the loop keeps overwriting pos. When nothing
-	/// matches, pos stays -1 and the copy drops the final element instead.
+	/// matches, the copy drops the final element instead.
 	/// </summary>
 	public static T[] EraseElementFromArray<T> (T[] t, T ele)
 	{
@@ -91,6 +91,8 @@ public static class Helper
 				pos = i;
 			}
 		}
+		if (pos == -1)
+			pos = t.Length - 1;
 		T[] tmp_array = new T[t.Length - 1];
 		for (int i = 0; i < pos; i++) {
 			tmp_array [i] = t [i];
@@ -123,6 +125,7 @@ public static class Helper
 		if (MapWidth * MapHeight > AlteMap.Length)
 			return null;
 		T[] tmp_array = new T[MapWidth * MapHeight];
+		System.Array.Copy (AlteMap, tmp_array, tmp_array.Length);
 		if (InX > 0) {
 			tmp_array = VerschiebeMapNachRechts <T> (AlteMap, MapWidth, MapHeight, ErsetzeLeereMit);
 			InX--;

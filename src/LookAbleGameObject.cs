@@ -251,9 +251,9 @@ public class LookAbleGameObject : MonoBehaviour
         }
         // ClickedOnce stops a repeat click until exit. With ResetAfterClicked, the exit runs at
         // once, so a continued gaze re-enters and can click again after another full
-        // NeededLookTime.
+        // NeededLookTime; a started heritage update instead runs on until the look leaves.
         ClickedOnce = true;
-        if (LookAble.ResetAfterClicked)
+        if (LookAble.ResetAfterClicked && !IsHeritageUpdateActive)
         {
             ResetAfterClicked();
         }

@@ -134,9 +134,9 @@ public class RandomGenerator : MonoBehaviour
         // front, awarding bonus points for each.
         if (ID >= TilesBeforePlayer)
         {
-            for (int i = 0; i <= ID - TilesBeforePlayer; i++)
+            for (int i = 0; i < ID - TilesBeforePlayer; i++)
             {
-                Game.AddPointsToScore(Tiles[ID - i - 1].BonusPoints, true, false);
+                Game.AddPointsToScore(Tiles[0].BonusPoints, true, false);
                 Tiles[0].OnDestroy();
                 Destroy(Tiles[0].gameObject);
                 Tiles.RemoveAt(0);
@@ -225,12 +225,12 @@ public class RandomGenerator : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns the first interval the value falls below. A value above the sum falls back to a
-    /// downward search; -1 means no match.
+    /// Returns the first interval the value falls below. A value at or above the sum falls back to
+    /// a downward search; -1 means no match.
     /// </summary>
     private int TileIDFromValue(float Value)
     {
-        if (Value > SummeAllerWahrscheinlichkeiten)
+        if (Value >= SummeAllerWahrscheinlichkeiten)
         {
             for (int i = Intervalle.Length - 1; i > 0; i--)
             {

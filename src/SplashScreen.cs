@@ -68,9 +68,9 @@ public class SplashScreen : MonoBehaviour
                 }
                 else
                 {
-                    // Restarting the timer starts the next screen's cycle. fadeDir is not set back
-                    // here.
+                    // Restarting the timer and the fade starts the next screen's cycle.
                     startTime = Time.time;
+                    fadeDir = -1;
                     CurrentSplashScreen++;
                 }
             }

@@ -39,7 +39,10 @@ public class Transporter : MonoBehaviour {
 		// Example with TimeToEnd 10 and WaitTime 5: it turns back once time passes 15, waits 5
 		// seconds at the end, then moves back over 10 seconds.
 		if (time > TimeToEnd + WaitTime)
+		{
 			hinweg = false;
+			time = TimeToEnd;
+		}
 		// At the start point there is no wait; it turns around as soon as time drops below zero.
 		if (time < 0)
 			hinweg = true;

@@ -81,6 +81,7 @@ public class World : MonoBehaviour
 		Val_String.Initialisiere(); //einstellen der Strings nach Locale
 		Pixel = new Texture2D(1,1);
 		Pixel.SetPixel(0,0,Color.white);
+		Pixel.Apply();
 	}//Reload
 	
 	void OnGUI ()

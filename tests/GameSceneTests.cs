@@ -50,11 +50,18 @@ namespace Tests
 			Assert.True(Vector3.Distance(new Vector3(0, 1, 9), TestGame.Player.position) < 0.01f);
 			Assert.Equal(6f, game.Score, 2);
 
-			// Reaching the fourth tile removes the first and gives a tile's bonus, 10 or more, times 4.
+			// Three tiles stay before the player's: the fifth tile removes the first with its bonus,
+			// 0 for the start tile, the sixth the second with its bonus times 4.
 			Reach(tiles[3]);
+			Assert.True(tiles[0]);
+			float score = game.Score;
+			Reach(tiles[4]);
 			Assert.False(tiles[0]);
+			Assert.Equal(score + 0.4f, game.Score, 2);
+			Reach(tiles[5]);
+			Assert.False(tiles[1]);
 			Assert.Equal(7, Tiles().Length);
-			Assert.True(game.Score >= 6 + 10 * 4);
+			Assert.Equal(score + 0.8f + tiles[1].BonusPoints * 4, game.Score, 2);
 		}
 
 		[Fact]
@@ -118,7 +125,7 @@ namespace Tests
 			TestGame game = Game(false);
 			Host.Run(0.2f);
 			// Each tile reached adds one ahead; the 15th added is the border.
-			for (int i = 0; i < 10 && Object.FindObjectOfType<StageBorder>() == null; i++) Reach(Tiles()[3]);
+			for (int i = 0; i < 10 && Object.FindObjectOfType<StageBorder>() == null; i++) Reach(Tiles()[4]);
 			Reach(Object.FindObjectOfType<StageBorder>());
 			float score = game.Score;
 			Assert.Equal(1, game.Stage);

@@ -15,6 +15,7 @@ namespace UnityEngine
         private Color[] pixels;
         public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
         public void SetPixel(int x, int y, Color color) { pixels[y * width + x] = color; }
+        public void Apply() { } // nothing to upload: draws are recorded, not rendered
     }
 
     public class Material : Object
