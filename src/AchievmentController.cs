@@ -120,7 +120,7 @@ public class AchievmentController
 	/// </summary>
 	public void TestAchievents(TestGame game)
 	{
-		bool flag = false;
+		bool anyNew = false;
 		for (int i = 0; i < this.achievments.Length; i++)
 		{
 			// Held achievements are skipped, so an unlock is never undone and IsAchieved is not
@@ -128,10 +128,10 @@ public class AchievmentController
 			if (!World.achievmentData.HasAchievment[i] && this.achievments[i].IsAchieved(game))
 			{
 				World.achievmentData.HasAchievment[i] = true;
-				flag = true;
+				anyNew = true;
 			}
 		}
-		if (flag)
+		if (anyNew)
 		{
 			SaveHandler.SaveAchievmentData();
 			UnityEngine.Debug.Log("New Achiebment");

@@ -136,18 +136,18 @@ public class Ball : MonoBehaviour
 	/// </summary>
 	public int SetNewTarget(LABasePlate[] Plates)
 	{
-		int num = Helper.RandomIndex<LABasePlate>(Plates);
+		int plateIndex = Helper.RandomIndex<LABasePlate>(Plates);
 		int result;
-		if (Plates[num] == null)
+		if (Plates[plateIndex] == null)
 		{
 			result = this.SetNewTarget(Plates);
 		}
 		else
 		{
-			this.DeltaBewegung = Plates[num].transform.position - base.transform.position;
+			this.DeltaBewegung = Plates[plateIndex].transform.position - base.transform.position;
 			this.PleaseGiveMeANewTarget = false;
-			this.ToPlateID = num;
-			result = num;
+			this.ToPlateID = plateIndex;
+			result = plateIndex;
 		}
 		return result;
 	}

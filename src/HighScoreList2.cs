@@ -75,12 +75,12 @@ public class HighScoreList2 : MonoBehaviour
         set
         {
             deltaSchwierigkeitsgrad = value;
-            int Test = World.intentBetweenScreens.Int1 + deltaSchwierigkeitsgrad;
-            if (Test >= 5)
+            int schwierigkeitsgrad = World.intentBetweenScreens.Int1 + deltaSchwierigkeitsgrad;
+            if (schwierigkeitsgrad >= 5)
             {
                 deltaSchwierigkeitsgrad = -World.intentBetweenScreens.Int1;
             }
-            if (Test < 0)
+            if (schwierigkeitsgrad < 0)
             {
                 deltaSchwierigkeitsgrad = 4 - World.intentBetweenScreens.Int1;
             }
@@ -95,12 +95,12 @@ public class HighScoreList2 : MonoBehaviour
         set
         {
             deltaGameMode = value;
-            int Test = World.intentBetweenScreens.Int2 + deltaGameMode;
-            if (Test > 3)
+            int gamemode = World.intentBetweenScreens.Int2 + deltaGameMode;
+            if (gamemode > 3)
             {
                 deltaGameMode = -World.intentBetweenScreens.Int2;
             }
-            if (Test < 0)
+            if (gamemode < 0)
             {
                 deltaGameMode = 3 - World.intentBetweenScreens.Int2;
             }

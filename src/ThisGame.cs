@@ -314,12 +314,12 @@ public class ThisGame : MonoBehaviour
 
 	public void AddPointsToScore(float add, bool diffMultiplikator)
 	{
-		float num = 1f;
+		float multiplier = 1f;
 		if (diffMultiplikator)
 		{
-			num = (float)(1 + World.optionsData.Schwierigkeitsgrad);
+			multiplier = (float)(1 + World.optionsData.Schwierigkeitsgrad);
 		}
-		this.Score += add * num;
+		this.Score += add * multiplier;
 	}
 
 	private void StartAgain()
