@@ -177,7 +177,7 @@ public class Ball : MonoBehaviour
 	{
 		// Higher IDs are destroyed later, 0.75 s apart, so the particle bursts come one after
 		// another.
-		UnityEngine.Object.Destroy(base.gameObject, (float)this.ID * 0.75f);
+		UnityEngine.Object.Destroy(base.gameObject, this.ID * 0.75f);
 	}
 
 	public void Reset(LABasePlate[] p)

@@ -33,7 +33,7 @@ public class BaseAchievment
 	{
 		bool result;
 		// Score is a float, so the threshold is cast; a score equal to the threshold passes.
-		if (this.PointsNeeded_Bool && (float)this.PointsNeeded_Int > game.Score)
+		if (this.PointsNeeded_Bool && this.PointsNeeded_Int > game.Score)
 		{
 			result = false;
 		}
@@ -41,7 +41,7 @@ public class BaseAchievment
 		{
 			result = false;
 		}
-		else if (this.StageNeeded_Bool && (float)this.StageNeeded_Int > game.Stage)
+		else if (this.StageNeeded_Bool && this.StageNeeded_Int > game.Stage)
 		{
 			result = false;
 		}

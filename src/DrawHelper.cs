@@ -4,7 +4,7 @@ public class DrawHelper
 {
 	public static void DrawBoolSplitScreen(bool splitScreen, Vector2 position, Texture texture)
 	{
-		DrawHelper.DrawBoolSplitScreen(splitScreen, position, new Vector2((float)texture.width, (float)texture.height), texture);
+		DrawHelper.DrawBoolSplitScreen(splitScreen, position, new Vector2(texture.width, texture.height), texture);
 	}
 
 	/// <summary>
@@ -29,18 +29,18 @@ public class DrawHelper
 		{
 			position.y = -1f;
 		}
-		float offsetX = (float)(Screen.width / 2) * position.x;
-		float offsetY = (float)(Screen.height / 2) * position.y;
+		float offsetX = Screen.width / 2 * position.x;
+		float offsetY = Screen.height / 2 * position.y;
 		// Split screen draws the texture twice, centred in the left and right halves of the
 		// screen.
 		if (splitScreen)
 		{
-			GUI.DrawTexture(new Rect(((float)Screen.width - 2f * dimension.x + 2f * offsetX) / 4f, ((float)Screen.height - dimension.y + 2f * offsetY) / 2f, dimension.x, dimension.y), texture);
-			GUI.DrawTexture(new Rect(((float)(3 * Screen.width) - 2f * dimension.x + 2f * offsetX) / 4f, ((float)Screen.height - dimension.y + 2f * offsetY) / 2f, dimension.x, dimension.y), texture);
+			GUI.DrawTexture(new Rect((Screen.width - 2f * dimension.x + 2f * offsetX) / 4f, (Screen.height - dimension.y + 2f * offsetY) / 2f, dimension.x, dimension.y), texture);
+			GUI.DrawTexture(new Rect((3 * Screen.width - 2f * dimension.x + 2f * offsetX) / 4f, (Screen.height - dimension.y + 2f * offsetY) / 2f, dimension.x, dimension.y), texture);
 		}
 		else
 		{
-			GUI.DrawTexture(new Rect(((float)Screen.width - dimension.x + 2f * offsetX) / 2f, ((float)Screen.height - dimension.y + 2f * offsetY) / 2f, dimension.x, dimension.y), texture);
+			GUI.DrawTexture(new Rect((Screen.width - dimension.x + 2f * offsetX) / 2f, (Screen.height - dimension.y + 2f * offsetY) / 2f, dimension.x, dimension.y), texture);
 		}
 	}
 
@@ -53,9 +53,9 @@ public class DrawHelper
 		GUI.BeginGroup(new Rect(position.x, position.y, position.width, position.height));
 		// E.g. a 100-px target with a source width of 0.5 on a 256-px texture gives a scale of
 		// 100/256/0.5, so half the texture spans 100 px.
-		float scaleX = position.width / (float)texture.width / sourceRect.width;
-		float scaleY = position.height / (float)texture.height / sourceRect.height;
-		GUI.DrawTexture(new Rect(-((float)texture.width * sourceRect.x) * scaleX, -((float)texture.height * sourceRect.y) * scaleY, (float)texture.width * scaleX, (float)texture.height * scaleY), texture);
+		float scaleX = position.width / texture.width / sourceRect.width;
+		float scaleY = position.height / texture.height / sourceRect.height;
+		GUI.DrawTexture(new Rect(-(texture.width * sourceRect.x) * scaleX, -(texture.height * sourceRect.y) * scaleY, texture.width * scaleX, texture.height * scaleY), texture);
 		GUI.EndGroup();
 	}
 
@@ -66,14 +66,14 @@ public class DrawHelper
 	{
 		if (split)
 		{
-			Rect leftPosition = new Rect((float)(Screen.width / 4) + position.x, (float)(Screen.height / 2) + position.y, position.width, position.height);
-			Rect rightPosition = new Rect((float)(3 * Screen.width / 4) + position.x, (float)(Screen.height / 2) + position.y, position.width, position.height);
+			Rect leftPosition = new Rect(Screen.width / 4 + position.x, Screen.height / 2 + position.y, position.width, position.height);
+			Rect rightPosition = new Rect(3 * Screen.width / 4 + position.x, Screen.height / 2 + position.y, position.width, position.height);
 			DrawHelper.DrawWithSourceRectangle(leftPosition, sourceRect, texture);
 			DrawHelper.DrawWithSourceRectangle(rightPosition, sourceRect, texture);
 		}
 		else
 		{
-			Rect centredPosition = new Rect((float)(Screen.width / 2) + position.x, (float)(Screen.height / 2) + position.y, position.width, position.height);
+			Rect centredPosition = new Rect(Screen.width / 2 + position.x, Screen.height / 2 + position.y, position.width, position.height);
 			DrawHelper.DrawWithSourceRectangle(centredPosition, sourceRect, texture);
 		}
 	}

@@ -12,7 +12,7 @@ public class NonVRController : MonoBehaviour {
 	/// Statics read Screen size once when the class loads, so later resolution or orientation
 	/// changes are not picked up.
 	/// </summary>
-	private static Rect stick_Input_Rect = new Rect(0.0f, (float)(Screen.height - Screen.height / 2), (float)(Screen.height / 2), (float)(Screen.height / 2));
+	private static Rect stick_Input_Rect = new Rect(0.0f, Screen.height - Screen.height / 2, Screen.height / 2, Screen.height / 2);
 	/// <summary>
 	/// Texture rects are UV fractions of controls_Texture; the input rects are in pixels.
 	/// </summary>
@@ -23,11 +23,11 @@ public class NonVRController : MonoBehaviour {
 	/// On a 1920×1080 screen the jump button is 180 px square at x 1560, y 720, with crouch one
 	/// button-width further left.
 	/// </summary>
-	private static Rect jumpButton_Input_Rect = new Rect((float)(Screen.width - 2*Screen.height / 6), (float)(Screen.height - 2*Screen.height / 6), (float)(Screen.height / 6), (float)(Screen.height / 6));
+	private static Rect jumpButton_Input_Rect = new Rect(Screen.width - 2*Screen.height / 6, Screen.height - 2*Screen.height / 6, Screen.height / 6, Screen.height / 6);
 	private static Rect jumpButton_idleTexture_Rect = new Rect(0.5f, 0.25f, 0.25f, 0.25f);
 	private static Rect jumpButton_pressedTexture_Rect = new Rect(0.5f, 0.25f, 0.25f, 0.25f);
 	
-	private static Rect crouchButton_Input_Rect = new Rect((float)(Screen.width - 4*Screen.height / 6), (float)(Screen.height - 2*Screen.height / 6), (float)(Screen.height / 6), (float)(Screen.height / 6));
+	private static Rect crouchButton_Input_Rect = new Rect(Screen.width - 4*Screen.height / 6, Screen.height - 2*Screen.height / 6, Screen.height / 6, Screen.height / 6);
 	private static Rect crouchButton_idleTexture_Rect = new Rect(0.75f, 0.0f, 0.25f, 0.25f);
 	private static Rect crouchButton_pressedTexture_Rect = new Rect(0.75f, 0.25f, 0.25f, 0.25f);
 

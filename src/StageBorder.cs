@@ -36,11 +36,11 @@ public class StageBorder : BaseRandomTile {
         // borders 1, 4, 7 and so on raise it.
         if (TestGame.gameMode == GameMode.Change && ((StageBorderID - 1) % Generator.StagesPerDifficulty == 0) && (TestGame.difficulty != Difficulty.veryHard))
         {
-            setDifficultyTo = (int)World.optionsData.Schwierigkeitsgrad + 1;
+            setDifficultyTo = World.optionsData.Schwierigkeitsgrad + 1;
         }
         else
         {
-            setDifficultyTo = (int)World.optionsData.Schwierigkeitsgrad;
+            setDifficultyTo = World.optionsData.Schwierigkeitsgrad;
         }
         DifficultyText.GetComponent<TextManipulator>().ModifierInt = setDifficultyTo;
         // The target difficulty is only shown in the changing mode.

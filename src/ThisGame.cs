@@ -194,7 +194,7 @@ public class ThisGame : MonoBehaviour
 		// i % 3, z = i / 3.
 		for (int i = 1; i < 9; i++)
 		{
-			this.Plates[i] = (UnityEngine.Object.Instantiate(this.Plates[0].gameObject, new Vector3((float)(i % 3), 0f, (float)(i / 3)), this.Plates[0].transform.rotation) as GameObject).GetComponent<LABasePlate>();
+			this.Plates[i] = (UnityEngine.Object.Instantiate(this.Plates[0].gameObject, new Vector3(i % 3, 0f, i / 3), this.Plates[0].transform.rotation) as GameObject).GetComponent<LABasePlate>();
 		}
 	}
 
@@ -247,7 +247,7 @@ public class ThisGame : MonoBehaviour
 						this.Hits++;
 						this.currentHitsTillNewBall--;
 						this.TestNewBall(i);
-						this.AddPointsToScore((float)this.Combo, true);
+						this.AddPointsToScore(this.Combo, true);
 					}
 					else
 					{
@@ -303,9 +303,9 @@ public class ThisGame : MonoBehaviour
 			this.balls.Add(ball);
 			// The new ball's index picks its start phase from BallsStartTimes.
 			this.balls[this.balls.Count - 1].SetTime(ThisGame.BallsStartTimes[this.balls.Count - 1]);
-			if (this.HighestStage < (float)this.balls.Count)
+			if (this.HighestStage < this.balls.Count)
 			{
-				this.HighestStage = (float)this.balls.Count;
+				this.HighestStage = this.balls.Count;
 			}
 			Debug.Log(this.HighestStage);
 			this.currentHitsTillNewBall = this.GetHitsForBall();
@@ -317,7 +317,7 @@ public class ThisGame : MonoBehaviour
 		float multiplier = 1f;
 		if (diffMultiplikator)
 		{
-			multiplier = (float)(1 + World.optionsData.Schwierigkeitsgrad);
+			multiplier = 1 + World.optionsData.Schwierigkeitsgrad;
 		}
 		this.Score += add * multiplier;
 	}
