@@ -67,7 +67,7 @@ public class Ball : MonoBehaviour
 			if (this.Downwarts)
 			{
 				// Falling half: starts at height 2 and ends at 2 - 0.5*4 = 0 when time reaches 2.
-				result = 2f - this.time * this.time * 0.5f * this.acceleration;
+				result = Ball.Height - this.time * this.time * 0.5f * this.acceleration;
 			}
 			else
 			{
@@ -90,7 +90,7 @@ public class Ball : MonoBehaviour
 			{
 				// The falling half continues from the 2 seconds already covered, so horizontal
 				// motion stays smooth.
-				result = this.targetVelocity * (this.time + 2f);
+				result = this.targetVelocity * (this.time + Ball.PerWayTime);
 			}
 			return result;
 		}
@@ -107,7 +107,7 @@ public class Ball : MonoBehaviour
 		{
 			this.time += Time.deltaTime;
 			base.transform.position = this.lastPlateHitPoint + this.TargetPosition + new Vector3(0f, this.YPosition, 0f);
-			if (this.time >= 2f)
+			if (this.time >= Ball.PerWayTime)
 			{
 				this.time = 0f;
 				this.Downwarts = !this.Downwarts;
@@ -159,9 +159,9 @@ public class Ball : MonoBehaviour
 	public void SetTime(float part)
 	{
 		this.time = 4f * part;
-		if (this.time >= 2f)
+		if (this.time >= Ball.PerWayTime)
 		{
-			this.time -= 2f;
+			this.time -= Ball.PerWayTime;
 			this.Downwarts = true;
 		}
 		else
