@@ -93,7 +93,7 @@ public class TestGame : MonoBehaviour
             // Only a drop in lives freezes the player for 3 seconds; gains leave movement alone.
             if (lives > value)
             {                
-                TodTimer = 3;
+                TodTimer = ResetTodtimer;
                 Player.GetComponent<CharacterMotor>().EnableMovement(false);
             }
 

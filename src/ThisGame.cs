@@ -160,7 +160,7 @@ public class ThisGame : MonoBehaviour
 			// loads the game-over scene.
 			if (this.lives > value)
 			{
-				this.TodTimer = 3f;
+				this.TodTimer = ThisGame.ResetTodtimer;
 			}
 			this.lives = value;
 			this.LifeChanges = true;
@@ -295,7 +295,7 @@ public class ThisGame : MonoBehaviour
 		}));
 		// A new ball appears only when the count is used up, at most 5 balls in play, and only
 		// when hitTile is 0.
-		if (this.currentHitsTillNewBall <= 0 && hitTile == 0 && this.balls.Count < 5)
+		if (this.currentHitsTillNewBall <= 0 && hitTile == 0 && this.balls.Count < ThisGame.maxBalls)
 		{
 			Ball ball = (UnityEngine.Object.Instantiate(this.BaseBall.gameObject, this.Plates[0].transform.position, default(Quaternion)) as GameObject).GetComponent<Ball>();
 			ball.ID = this.balls.Count;
@@ -329,8 +329,8 @@ public class ThisGame : MonoBehaviour
 		this.Lives = 3;
 		this.balls.Clear();
 		this.balls.Add(this.BaseBall);
-		this.GameStartTimer = 2f;
-		this.DemoTimer = 90f;
+		this.GameStartTimer = ThisGame.ResetGameStarttimer;
+		this.DemoTimer = ThisGame.ResetDemotimer;
 		this.currentHitsTillNewBall = this.GetHitsForBall();
 	}
 
@@ -354,7 +354,7 @@ public class ThisGame : MonoBehaviour
 		this.balls.Clear();
 		this.BaseBall.Reset(this.Plates);
 		this.balls.Add(this.BaseBall);
-		this.TodTimer = 3f;
+		this.TodTimer = ThisGame.ResetTodtimer;
 		this.currentHitsTillNewBall = this.GetHitsForBall();
 	}
 
